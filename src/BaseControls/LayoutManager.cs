@@ -1,17 +1,15 @@
 using System;
 using System.Linq;
 using System.IO;
-using Hundsun.Framework.Utility;
-using CF = ZALRIREN.Framework.ThemeManagement.ColorFactory;
-using FCDM = ZALRIREN.Framework.DataCenter.FCDataManager;
+using Alnonex.Framework.Utility;
 using ZALRIREN.Framework.Utility;
 using System.Windows.Controls;
-using Hundsun.AvalonDock;
-using Hundsun.AvalonDock.Layout;
+using Alnonex.AvalonDock;
+using Alnonex.AvalonDock.Layout;
 using System.Collections.ObjectModel;
-using Hundsun.AvalonDock.Layout.Serialization;
+using Alnonex.AvalonDock.Layout.Serialization;
 using System.Windows;
-using Hundsun.Framework.Utility.Wpf;
+using Alnonex.Framework.Utility.Wpf;
 
 
 namespace ZALRIREN.Framework.BaseControls
@@ -110,7 +108,7 @@ namespace ZALRIREN.Framework.BaseControls
                 // The same collection is cleared and refilled rather than replaced, so the bound
                 // menu sees the change through collection notifications.
                 dataSource.Clear();
-                Hundsun.AvalonDock.Layout.ILayoutElement element = _manager.Layout;
+                Alnonex.AvalonDock.Layout.ILayoutElement element = _manager.Layout;
                 foreach (LayoutAnchorable item in element.Descendents().OfType<LayoutAnchorable>()) 
                 {
                     if (item.Content != null)

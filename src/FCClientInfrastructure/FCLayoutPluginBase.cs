@@ -1,5 +1,5 @@
-using Hundsun.AvalonDock;
-using Hundsun.Framework.Utility.Wpf;
+using Alnonex.AvalonDock;
+using Alnonex.Framework.Utility.Wpf;
 using ZALRIREN.Framework.Utility;
 using ZALRIREN.Framework.BaseControls;
 

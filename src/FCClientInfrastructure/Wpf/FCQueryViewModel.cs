@@ -1,9 +1,8 @@
 using ZALRIREN.Framework.FCClientInfrastructure.Utility.Extensions;
 using ZALRIREN.Framework.Models;
 using ZALRIREN.Framework.Models.CommonModel;
-using ZALRIREN.Framework.Models.LogTrace;
-using Hundsun.Framework.Api;
-using Hundsun.Framework.Utility;
+using Alnonex.Framework.Api;
+using Alnonex.Framework.Utility;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

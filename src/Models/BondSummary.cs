@@ -1,0 +1,9 @@
+namespace ZALRIREN.Framework.Models
+{
+    /// <summary>
+    /// 债券
+    /// </summary>
+    public class BondSummary
+    {
+    }
+}
