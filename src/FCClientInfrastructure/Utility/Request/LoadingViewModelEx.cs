@@ -102,9 +102,7 @@ namespace ZALRIREN.Framework.FCClientInfrastructure.Utility.Request
                 // changes and completeAction on the dispatcher.
                 Application.Current.Dispatcher.Invoke(() =>
                 {
-                    // The busy flag is cleared through a delegate BeginInvoke rather than a direct
-                    // call, unlike AsyncServiceExecute.
-                    loadingExecute?.BeginInvoke(false, null, null);
+                    loadingExecute?.Invoke(false);
                     completeAction?.Invoke();
                 });
             });
