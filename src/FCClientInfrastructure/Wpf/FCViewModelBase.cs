@@ -95,13 +95,13 @@ namespace ZALRIREN.Framework.FCClientInfrastructure.Wpf
             IsLoaded = true;
         }
 
-        private ICommand UnloadCommand;
+        private ICommand _unloadCommand;
 
         public ICommand UnLoadCommand
         {
             // Created on first access and then reused, so bindings that read the property more
             // than once get the same command.
-            get { return UnloadCommand ?? (UnloadCommand = new RelayCommand(OnUnLoaded, false)); }
+            get { return _unloadCommand ?? (_unloadCommand = new RelayCommand(OnUnLoaded, false)); }
         }
 
         /// <summary>
