@@ -412,22 +412,22 @@ namespace ZALRIREN.Framework.FCClientInfrastructure.Wpf
         /// <summary>
         /// 清算方式
         /// </summary>
-        private ObservableCollection<KeyValuePair<int, string>> _clearTypeRuleList;
+        private ObservableCollection<KeyValuePair<int, string>> _clearTypeQueryList;
         public ObservableCollection<KeyValuePair<int, string>> ClearTypeQueryList
         {
             get
             {
-                if (_clearTypeRuleList == null)
+                if (_clearTypeQueryList == null)
                 {
-                    _clearTypeRuleList = BizDict.ClearTypeDict.ToList().ToObservableCollection();
+                    _clearTypeQueryList = BizDict.ClearTypeDict.ToList().ToObservableCollection();
                 }
-                return _clearTypeRuleList;
+                return _clearTypeQueryList;
             }
             set
             {
-                if (!ReferenceEquals(this._clearTypeRuleList, value))
+                if (!ReferenceEquals(this._clearTypeQueryList, value))
                 {
-                    this._clearTypeRuleList = value;
+                    this._clearTypeQueryList = value;
                     OnPropertyChanged("ClearTypeQueryList");
                 }
             }
@@ -459,22 +459,22 @@ namespace ZALRIREN.Framework.FCClientInfrastructure.Wpf
         /// <summary>
         /// 买卖方向
         /// </summary>
-        private ObservableCollection<KeyValuePair<int, string>> _quoteSideRuleList;
+        private ObservableCollection<KeyValuePair<int, string>> _quoteSideQueryList;
         public ObservableCollection<KeyValuePair<int, string>> QuoteSideQueryList
         {
             get
             {
-                if (_quoteSideRuleList == null)
+                if (_quoteSideQueryList == null)
                 {
-                    _quoteSideRuleList = BizDict.QuoteSideDict.ToList().ToObservableCollection();
+                    _quoteSideQueryList = BizDict.QuoteSideDict.ToList().ToObservableCollection();
                 }
-                return _quoteSideRuleList;
+                return _quoteSideQueryList;
             }
             set
             {
-                if (!ReferenceEquals(this._quoteSideRuleList, value))
+                if (!ReferenceEquals(this._quoteSideQueryList, value))
                 {
-                    this._quoteSideRuleList = value;
+                    this._quoteSideQueryList = value;
                     OnPropertyChanged("QuoteSideQueryList");
                 }
             }
