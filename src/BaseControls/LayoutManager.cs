@@ -140,7 +140,7 @@ namespace ZALRIREN.Framework.BaseControls
                 {
                     using (StreamReader stream = new StreamReader(_originPath))
                     {
-                        LoadSteam(stream, serializer, false);
+                        LoadStream(stream, serializer, false);
                     }
                     File.Delete(_currentPath);
                 }
@@ -162,7 +162,7 @@ namespace ZALRIREN.Framework.BaseControls
                 {
                     using (StreamReader stream = new StreamReader(_currentPath))
                     {
-                        LoadSteam(stream, serializer, false);
+                        LoadStream(stream, serializer, false);
                     }
                 }
             }
@@ -187,7 +187,7 @@ namespace ZALRIREN.Framework.BaseControls
                 {
                     using (StreamReader stream = new StreamReader(_originPath))
                     {
-                        LoadSteam(stream, serializer, true);
+                        LoadStream(stream, serializer, true);
                     }
                     File.Delete(_currentPath);
                 }
@@ -203,7 +203,7 @@ namespace ZALRIREN.Framework.BaseControls
                 {
                     using (StreamReader stream = new StreamReader(_currentPath))
                     {
-                        LoadSteam(stream, serializer, true);
+                        LoadStream(stream, serializer, true);
                     }
                 }
             }
@@ -217,7 +217,7 @@ namespace ZALRIREN.Framework.BaseControls
         /// The judgePermission flag is accepted but not read here, so both public load methods
         /// behave the same.
         /// </summary>
-        private void LoadSteam(StreamReader stream, XmlLayoutSerializer serializer, bool judgePermission = true)
+        private void LoadStream(StreamReader stream, XmlLayoutSerializer serializer, bool judgePermission = true)
         {
             serializer.Deserialize(stream);
         }
