@@ -55,25 +55,24 @@ namespace ZALRIREN.Framework.BaseControls
             _manager = manager;
 
             //布局文件夹存储路径
-            string ID_Path = string.Format("{0}\\{1}\\{2}\\{3}", PathConstants.RootPath.TrimEnd('\\'), LAYOUT_DIR, user, "PluginLayout");
-            string user_Path = string.Format("{0}\\{1}\\{2}", PathConstants.RootPath.TrimEnd('\\'), LAYOUT_DIR, user);
+            string layoutPath = string.Format("{0}\\{1}\\{2}\\{3}", PathConstants.RootPath.TrimEnd('\\'), LAYOUT_DIR, user, "PluginLayout");
+            string userPath = string.Format("{0}\\{1}\\{2}", PathConstants.RootPath.TrimEnd('\\'), LAYOUT_DIR, user);
             //存储路径
-            if (!Directory.Exists(ID_Path))
+            if (!Directory.Exists(layoutPath))
             {
-                DirectoryInfo di = new DirectoryInfo(ID_Path);
-                di.Create();
+                new DirectoryInfo(layoutPath).Create();
             }
 
             // Any .cfg files left directly in the user folder are moved into PluginLayout before
             // paths are built, so older files are picked up from the new place. MoveTo throws if a
             // file of the same name already exists in PluginLayout.
-            moveFiles(user_Path, ID_Path);
+            moveFiles(userPath, layoutPath);
 
             // Two files per id: the origin file holds the layout as the code built it, and the
             // current file holds the user's saved layout. For id "Deal" they are Deal_origin.cfg
             // and Deal_current.cfg.
-            _originPath = string.Format("{0}\\{1}_origin.cfg", ID_Path, id);
-            _currentPath = string.Format("{0}\\{1}_current.cfg", ID_Path, id);
+            _originPath = string.Format("{0}\\{1}_origin.cfg", layoutPath, id);
+            _currentPath = string.Format("{0}\\{1}_current.cfg", layoutPath, id);
             _control = control;
 
             // The serializer is bound to this DockingManager, and every load and save goes through
@@ -108,8 +107,7 @@ namespace ZALRIREN.Framework.BaseControls
                 // The same collection is cleared and refilled rather than replaced, so the bound
                 // menu sees the change through collection notifications.
                 dataSource.Clear();
-                Alnonex.AvalonDock.Layout.ILayoutElement element = _manager.Layout;
-                foreach (LayoutAnchorable item in element.Descendents().OfType<LayoutAnchorable>()) 
+                foreach (LayoutAnchorable item in _manager.Layout.Descendents().OfType<LayoutAnchorable>())
                 {
                     if (item.Content != null)
                     {
